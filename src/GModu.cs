@@ -1,0 +1,4 @@
+public enum GModu {
+    Yüzde,
+    Metin
+}
