@@ -5,7 +5,7 @@ class Web_Adres {
     public static string Şirket = "Örnek Bilişim Hizmetleri Ltd. Şti.";
     public static string Şirket_k = "Örnek Bilişim Ltd.";
     public static string ŞirketRating = "https://www.google.com.tr/search?q=site:ornekbilisim.example";
-    public static string Url = "https://ornekbilisim.example/";
+    public static string Url = System.Environment.GetEnvironmentVariable("YUKLE_URL") ?? "https://ornekbilisim.example/";
     public static string UrlKök = Url + "assets/program/";
     public static string GeriBildirimMailAdres = "soft@ornekbilisim.example";
     public static string VeriGöndermeMailAdres = "soft@ornekbilisim.example";
