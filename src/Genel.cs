@@ -22,7 +22,9 @@ static class Genel {
         var Ad = Path.GetFileNameWithoutExtension(Exe);
         var Ben = Process.GetCurrentProcess();
         foreach (var p in Process.GetProcesses())
-            if (p.Id != Ben.Id && string.Equals(ProgramAdı(p), Ad, StringComparison.OrdinalIgnoreCase)) { p.Kill(); p.WaitForExit(); }
+            try {
+                if (p.Id != Ben.Id && string.Equals(ProgramAdı(p), Ad, StringComparison.OrdinalIgnoreCase)) { p.Kill(); p.WaitForExit(); }
+            } catch { } // liste alındıktan sonra kapanan süreç
         if (string.Equals(Ben.ProcessName, Ad, StringComparison.OrdinalIgnoreCase)) Ben.Kill();
     }
 
