@@ -7,8 +7,6 @@ public class Ex_Süreç : Control {
     string metin = "";
     int maximum = 100, değer;
 
-    public Ex_Süreç() { SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true); }
-
     public GModu GösterimModu { get { return gösterimModu; } set { gösterimModu = value; Invalidate(); } }
     public string Metin { get { return metin; } set { metin = value; Invalidate(); } }
     public int Maximum { get { return maximum; } set { maximum = value; Invalidate(); } }

@@ -1,7 +1,7 @@
 """Yer tutucu: şirketin web sunucusunun yerine duran küçük sunucu, gerçeği burada yok.
 Yalnız 127.0.0.1'e bağlanır. bilgi.aspx?t=Ip soranın adresini (sunucunun gördüğü gibi) döndürür,
 assets/program/ altındakileri verilen klasörden Content-Length ile dosya olarak sunar.
-Kullanım: python3 sunucu.py KLASÖR [PORT]; PORT verilmezse boş bir port alır. Aldığı portu ilk satıra yazar."""
+Kullanım: python3 sunucu.py KLASÖR; boş bir port alır ve onu ilk satıra yazar."""
 import functools, http.server, sys, urllib.parse
 
 
@@ -23,7 +23,7 @@ class İşleyici(http.server.SimpleHTTPRequestHandler):
 
 
 sunucu = http.server.ThreadingHTTPServer(
-    ("127.0.0.1", int(sys.argv[2]) if len(sys.argv) > 2 else 0),
+    ("127.0.0.1", 0),
     functools.partial(İşleyici, directory=sys.argv[1]))
 print(sunucu.server_address[1], flush=True)
 sunucu.serve_forever()
