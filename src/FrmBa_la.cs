@@ -89,6 +89,12 @@ public partial class FrmBaşla : Form {
     }
 
     void Yükleme_Bitti(object sender, AsyncCompletedEventArgs e) {
+        if (e.Error != null) {
+            Hide();
+            Genel.Uyar("İnternet bağlantınızda bir sorun var!\nSorun giderildiğinde tekrar deneyiniz.", "Dikkat", "");
+            Close();
+            return;
+        }
         Zip.ZipiAç(YerelDosya, ÇalişmaKlasörü + @"Indirilen\" + Prg.Exe, "");
         var Exe = ÇalişmaKlasörü + @"Bin\" + Prg.Exe;
         Genel.KlasörOluştur(Path.GetDirectoryName(Exe));

@@ -30,14 +30,16 @@ public class GörevTestleri {
         Assert.True(Koşul());
     }
 
-    // Formu bu süreçte açar; çıkan uyarının metnini okuyup kapatır.
+    // Formu bu süreçte açar; çıkan uyarının metnini okuyup kapatır. Yirmi saniyede uyarı çıkmazsa formu kapatır.
     static string Aç(string Xdg, Action<FrmBaşla> Yüklenince = null) {
         Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Xdg);
         string Uyarı = null;
         var Form = new FrmBaşla();
         if (Yüklenince != null) Form.Load += (s, e) => Yüklenince(Form);
         var Zamanlayıcı = new System.Windows.Forms.Timer { Interval = 100 };
+        var Sayı = 0;
         Zamanlayıcı.Tick += (s, e) => {
+            if (++Sayı == 200) Form.Close();
             var Kutu = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Dikkat");
             if (Kutu == null) return;
             Uyarı = (string)Kutu.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Kutu);
@@ -105,7 +107,18 @@ public class GörevTestleri {
                 Assert.Equal(Sürüm, File.ReadAllBytes(Path.Combine(Bin(Xdg), "KDVIade.Hlp")));
                 Assert.False(Directory.Exists(Path.Combine(Bin(Xdg), "..", "Indirilen")));
             }
-        } finally { Sunucu.Kill(); }
+            // Paket inmezse kurulu program ve yedeği kalır, uyarıp kapanır.
+            var Kurulu = File.ReadAllBytes(Path.Combine(Bin(Xdg), "KDVIade.Exe"));
+            File.Delete(Path.Combine(Paket, "KDVIade.Zip"));
+            Web_Adres.UzakIp = Url + "bilgi.aspx?t=Ip";
+            Web_Adres.UrlKök = Url + "assets/program/";
+            Assert.StartsWith("İnternet bağlantınızda bir sorun var!", Aç(Xdg));
+            Assert.Equal(Kurulu, File.ReadAllBytes(Path.Combine(Bin(Xdg), "KDVIade.Exe")));
+            Assert.Equal(Kurulu, File.ReadAllBytes(Path.Combine(Bin(Xdg), "KDVIade.Hlp")));
+        } finally {
+            Sunucu.Kill();
+            Web_Adres.UzakIp = Kapalı + "bilgi.aspx?t=Ip";
+        }
     }
 
     [Fact]
