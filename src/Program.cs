@@ -17,8 +17,7 @@ namespace Yukle {
 
         private static bool ParametreKontrol()
         {
-            var p = Genel.ParametreyiAl();
-            switch (p)
+            switch (Genel.ParametreyiAl())
             {
                 case "~atc~":
                     return true;
